@@ -1,0 +1,18 @@
+namespace com.net.jalrotro.service.Agent.Installer
+{
+    using System.Collections.Generic;
+    using System.IO;
+
+    /// <summary>
+    /// Looks up strings by integer id and caches results in a dictionary sized for 38 entries.
+    /// </summary>
+    internal static class StringTable
+    {
+        private static BinaryReader reader;
+        private static byte[] data;
+        private static short seed;
+        private static int offset;
+        private static byte[] key;
+        private static readonly Dictionary<int, string> cache = new Dictionary<int, string>(0x26);
+    }
+}
