@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using com.net.jalrotro.service.Agent.Installer;
 
 public sealed class DatabaseManagerForm : Form
 {
@@ -252,19 +253,19 @@ public sealed class DatabaseManagerForm : Form
             TripleDesCipher cipher = new TripleDesCipher();
 
             // Host and database name are stored encrypted, so they are decrypted here for display.
-            System.Windows.Forms.ListViewItem item = scheduleList.Items.Add(cipher.bq(row[StringTable.gt(1710895347)].ToString()));
-            item.SubItems.Add(cipher.bq(row[StringTable.gt(1710895302)].ToString()));
+            System.Windows.Forms.ListViewItem item = scheduleList.Items.Add(cipher.bq(row[StringTable.gt(1710896557)].ToString()));
+            item.SubItems.Add(cipher.bq(row[StringTable.gt(1710897037)].ToString()));
             // A daily entry shows the daily marker; any other entry shows its stored day.
-            item.SubItems.Add(row[StringTable.gt(1710895319)].ToString() == StringTable.gt(1710895320) ? StringTable.gt(1710895320) : row[StringTable.gt(1710895276)].ToString());
+            item.SubItems.Add(row[StringTable.gt(1710896756)].ToString() == StringTable.gt(1710895320) ? StringTable.gt(1710895320) : row[StringTable.gt(1710896714)].ToString());
             // The stored value is minutes after midnight. Adding it to a default DateTime
             // (midnight, day one) gives the clock time; for example, 90 gives 01:30, shown with
             // the same custom format as timePicker.
-            double minutes = double.Parse(row[StringTable.gt(1710895282)].ToString());
+            double minutes = double.Parse(row[StringTable.gt(1710896709)].ToString());
             DateTime baseTime = new DateTime();
             DateTime start = baseTime;
             string time = start.AddMinutes(minutes).ToString(StringTable.gt(1710895239));
             item.SubItems.Add(time);
-            item.SubItems.Add(row[StringTable.gt(1710895243)].ToString());
+            item.SubItems.Add(row[StringTable.gt(1710896751)].ToString());
             // The row is kept on the item so that deletion can remove exactly this record from the
             // store.
             item.Tag = row;

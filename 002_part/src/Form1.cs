@@ -10,6 +10,14 @@ using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
+using com.net.jalrotro.service.Agent.Installer;
+using Microsoft.Win32;
+using MySql.Data.MySqlClient;
+using System.Configuration.Install;
+using System.Drawing;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 
 internal sealed class ConfigState
 {
@@ -22,6 +30,73 @@ internal sealed class ConfigState
     public ConfigState()
     {
     }
+
+	// Verifies the keys: a key is a signature of the device id. Only this public half of the key
+	// pair is kept; no private key is kept anywhere.
+	private const string PublicKey = "<RSAKeyValue><Modulus>6L3VH80s1mhkcGRfq9RrkYGPdnlzyB6EOE3rF6LSvU7U2AGxXDAHjWuT2iDpZdO5eYsdx4JnbASMoY3WF15pXmYNB7HNqIe5AwPe2B14rdtDPuG+V3X1M1iWMkQKpIH/NrbkWbxreiP1UnA4otuMTXlyhEvEaWCWHtxD0UdQL2s=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
+
+	public static void s(string productName)
+	{
+		stateText = productName;
+	}
+
+	public static void t(bool trial)
+	{
+		stateFlag = trial && NeedsActivation();
+	}
+
+	public static bool s()
+	{
+		return stateFlag;
+	}
+
+	public static bool NeedsActivation()
+	{
+		return !IsValidKey(GetLicenseKey());
+	}
+
+	public static string GetLicenseKey()
+	{
+		extraText = Registry.GetValue("HKEY_CURRENT_USER\\Software\\" + stateText, "Key", null) as string;
+		return extraText;
+	}
+
+	public static void gw()
+	{
+		using (ActivationForm form = new ActivationForm())
+		{
+			form.ShowDialog();
+		}
+		stateFlag = NeedsActivation();
+	}
+
+	internal static void StoreLicenseKey(string key)
+	{
+		Registry.SetValue("HKEY_CURRENT_USER\\Software\\" + stateText, "Key", key);
+		extraText = key;
+	}
+
+	internal static string DeviceId()
+	{
+		byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName));
+		return BitConverter.ToString(hash, 0, 8).Replace("-", string.Empty);
+	}
+
+	internal static bool IsValidKey(string key)
+	{
+		try
+		{
+			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
+			{
+				rsa.FromXmlString(PublicKey);
+				return rsa.VerifyData(Encoding.UTF8.GetBytes(DeviceId()), "SHA256", Convert.FromBase64String(key));
+			}
+		}
+		catch
+		{
+			return false;
+		}
+	}
 }
 
 internal sealed partial class ActivationForm : Form
@@ -83,6 +158,50 @@ internal sealed partial class ActivationForm : Form
 		companyLabel.Text = GetCompany();
 	}
 
+	public string GetTitle()
+	{
+		return GetAttribute<AssemblyTitleAttribute>().Title;
+	}
+
+	public string GetProduct()
+	{
+		return GetAttribute<AssemblyProductAttribute>().Product;
+	}
+
+	public string GetVersion()
+	{
+		return typeof(ActivationForm).Assembly.GetName().Version.ToString();
+	}
+
+	public string GetCopyright()
+	{
+		return GetAttribute<AssemblyCopyrightAttribute>().Copyright;
+	}
+
+	public string GetCompany()
+	{
+		return GetAttribute<AssemblyCompanyAttribute>().Company;
+	}
+
+	private static T GetAttribute<T>() where T : Attribute
+	{
+		return (T)Attribute.GetCustomAttribute(typeof(ActivationForm).Assembly, typeof(T));
+	}
+
+	private void ActivateClicked(object sender, EventArgs e)
+	{
+		string key = KeyTextBox.Text.Trim();
+		if (!ConfigState.IsValidKey(key))
+		{
+			MessageBox.Show("This key is not valid for this device.", GetTitle(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			return;
+		}
+		ConfigState.StoreLicenseKey(key);
+		KeyTextBox.ReadOnly = true;
+		ActivateButton.Visible = false;
+		InfoLabel.Visible = true;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)
@@ -104,6 +223,36 @@ internal sealed class Resources2
 	internal Resources2()
 	{
 	}
+
+	internal static ResourceManager ResourceManager
+	{
+		get
+		{
+			if (resourceMan == null)
+			{
+				resourceMan = new ResourceManager("Resources2", typeof(Resources2).Assembly);
+			}
+			return resourceMan;
+		}
+	}
+
+	internal static Bitmap az() { return (Bitmap)ResourceManager.GetObject("az", resourceCulture); }
+
+	internal static Bitmap bb() { return (Bitmap)ResourceManager.GetObject("bb", resourceCulture); }
+
+	internal static Bitmap bc() { return (Bitmap)ResourceManager.GetObject("bc", resourceCulture); }
+
+	internal static Bitmap bf() { return (Bitmap)ResourceManager.GetObject("bf", resourceCulture); }
+
+	internal static Bitmap bg() { return (Bitmap)ResourceManager.GetObject("bg", resourceCulture); }
+
+	internal static Bitmap bh() { return (Bitmap)ResourceManager.GetObject("bh", resourceCulture); }
+
+	internal static Bitmap bi() { return (Bitmap)ResourceManager.GetObject("bi", resourceCulture); }
+
+	internal static Bitmap bj() { return (Bitmap)ResourceManager.GetObject("bj", resourceCulture); }
+
+	internal static Bitmap ha() { return (Bitmap)ResourceManager.GetObject("ha", resourceCulture); }
 }
 
 public sealed class LogWriter
@@ -112,6 +261,38 @@ public sealed class LogWriter
 
 	public LogWriter()
 	{
+	}
+
+	// The service's FileLogger is this class under another name and does the backup for both.
+	public void bl(string databaseName, string host, string userName, string password, string path, string directory)
+	{
+		new FileLogger().BackupDatabase(databaseName, host, userName, password, path, directory);
+	}
+
+	// Runs the SQL of the file at path into the database with the mysql tool.
+	public void bm(string databaseName, string host, string userName, string password, string path, string directory)
+	{
+		using (FileStream input = File.OpenRead(path))
+		using (Process process = FileLogger.StartTool("mysql", databaseName, host, userName, password, directory))
+		{
+			Task<string> error = process.StandardError.ReadToEndAsync();
+			process.StandardOutput.ReadToEndAsync();
+			writer = process.StandardInput;
+			try
+			{
+				input.CopyTo(writer.BaseStream);
+				writer.Close();
+			}
+			catch (IOException)
+			{
+				// The tool ended before it took all the input; its exit code and error output tell why.
+			}
+			process.WaitForExit();
+			if (process.ExitCode != 0)
+			{
+				throw new InvalidOperationException(error.Result);
+			}
+		}
 	}
 }
 
@@ -130,6 +311,18 @@ public sealed class TripleDesCipher
 	{
 		cipher.Key = Convert.FromBase64String(StringTable.Get(1710897893));
 		cipher.IV = Convert.FromBase64String(StringTable.Get(1710897870));
+	}
+
+	public string bp(string text)
+	{
+		byte[] data = Encoding.UTF8.GetBytes(text);
+		return Convert.ToBase64String(cipher.CreateEncryptor().TransformFinalBlock(data, 0, data.Length));
+	}
+
+	public string bq(string text)
+	{
+		byte[] data = Convert.FromBase64String(text);
+		return Encoding.UTF8.GetString(cipher.CreateDecryptor().TransformFinalBlock(data, 0, data.Length));
 	}
 }
 
@@ -170,6 +363,43 @@ public sealed partial class RegistrationForm : Form
 		InitializeComponent();
 	}
 
+	public ServerInfo ch()
+	{
+		return serverInfo;
+	}
+
+	private void SubmitClicked(object sender, EventArgs e)
+	{
+		errorProvider.Clear();
+		if (FirstTextBox.Text.Trim() == string.Empty)
+		{
+			errorProvider.SetError(FirstTextBox, "Enter the server.");
+		}
+		if (SecondTextBox.Text.Trim() == string.Empty)
+		{
+			errorProvider.SetError(SecondTextBox, "Enter the user name.");
+		}
+		if (errorProvider.GetError(FirstTextBox) != string.Empty || errorProvider.GetError(SecondTextBox) != string.Empty)
+		{
+			return;
+		}
+		ServerInfo server = new ServerInfo(FirstTextBox.Text.Trim(), SecondTextBox.Text.Trim(), ThirdTextBox.Text);
+		try
+		{
+			using (MySqlConnection connection = server.gk())
+			{
+				connection.Open();
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, TitleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			return;
+		}
+		serverInfo = server;
+		DialogResult = DialogResult.OK;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)
@@ -177,6 +407,56 @@ public sealed partial class RegistrationForm : Form
 			components.Dispose();
 		}
 		base.Dispose(disposing);
+	}
+}
+
+public sealed class ServerInfo
+{
+	private readonly string host;
+
+	private readonly string userName;
+
+	private readonly string password;
+
+	public ServerInfo(string host, string userName, string password)
+	{
+		this.host = host;
+		this.userName = userName;
+		this.password = password;
+	}
+
+	public string he()
+	{
+		return host;
+	}
+
+	public string gl()
+	{
+		return userName;
+	}
+
+	public string gm()
+	{
+		return password;
+	}
+
+	// A new connection to the server, not yet open.
+	public MySqlConnection gk()
+	{
+		MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
+		builder.Server = host;
+		builder.UserID = userName;
+		builder.Password = password;
+		return new MySqlConnection(builder.ConnectionString);
+	}
+}
+
+// Registers a service exe by running the installers that it carries.
+internal sealed class ServiceInstaller
+{
+	public void InstallService(string path)
+	{
+		ManagedInstallerClass.InstallHelper(new string[] { path });
 	}
 }
 
@@ -333,7 +613,7 @@ internal sealed class WindowsServiceManager
 
 internal sealed class RecordStore
 {
-	private string filePath = AppDomain.CurrentDomain.BaseDirectory + StringTable.Get(1710897111);
+	private string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(1710897111));
 
 	private DataTable table = new DataTable();
 
