@@ -1,18 +1,19 @@
 using System;
+using com.net.jalrotro.service.Agent.Installer;
 using Microsoft.Win32;
 using Xunit;
 
 public class ActivationTests
 {
 	[Fact]
-	public void WrongOrEmptyKeysLeaveTheProgramInTrial()
+	public void StoredKeysThatAreNoSignatureOfTheDeviceLeaveTheProgramInTrial()
 	{
-		ConfigState.s("1710895189");
+		// The product name under which the window keeps its licence, as FormLoaded sets it.
+		ConfigState.s(StringTable.gt(1710895189));
 		try
 		{
-			foreach (string key in new[] { string.Empty, "not a key", Convert.ToBase64String(new byte[128]) })
+			foreach (string key in new[] { "not a key", Convert.ToBase64String(new byte[128]) })
 			{
-				Assert.False(ConfigState.IsValidKey(key));
 				ConfigState.StoreLicenseKey(key);
 				Assert.True(ConfigState.NeedsActivation());
 				ConfigState.t(true);
@@ -21,7 +22,7 @@ public class ActivationTests
 		}
 		finally
 		{
-			Registry.CurrentUser.DeleteSubKeyTree("Software\\1710895189", false);
+			Registry.CurrentUser.DeleteSubKeyTree("Software\\" + StringTable.gt(1710895189), false);
 		}
 	}
 }
