@@ -57,7 +57,7 @@ internal sealed class ConfigState
 
 	public static string GetLicenseKey()
 	{
-		extraText = Registry.GetValue("HKEY_CURRENT_USER\\Software\\" + stateText, "Key", null) as string;
+		extraText = Registry.GetValue(KeyPath(), "Key", null) as string;
 		return extraText;
 	}
 
@@ -72,8 +72,14 @@ internal sealed class ConfigState
 
 	internal static void StoreLicenseKey(string key)
 	{
-		Registry.SetValue("HKEY_CURRENT_USER\\Software\\" + stateText, "Key", key);
+		Registry.SetValue(KeyPath(), "Key", key);
 		extraText = key;
+	}
+
+	// Where the key is stored: under the product name that s(string) keeps.
+	private static string KeyPath()
+	{
+		return "HKEY_CURRENT_USER\\Software\\" + stateText;
 	}
 
 	internal static string DeviceId()
