@@ -42,7 +42,8 @@ namespace com.net.jalrotro.service.Agent.Installer
 
         protected override void OnStop()
         {
-            // The timer is neither stopped nor disposed here.
+            // Disposing the timer stops it; OnStart makes a new one.
+            this.timer.Dispose();
             this.WriteLog(StringTable.GetString(0x7c66a08f));
         }
 

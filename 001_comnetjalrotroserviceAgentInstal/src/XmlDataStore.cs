@@ -18,12 +18,15 @@ namespace com.net.jalrotro.service.Agent.Installer
         }
 
         /// <summary>
-        /// The finalizer writes the table back to the file. When finalizers run is not fixed, so
-        /// the save time is not fixed either.
+        /// Each change is written to the file when it is made, so the finalizer writes only changes
+        /// that were not; it never puts the table it read back over a newer file.
         /// </summary>
         ~XmlDataStore()
         {
-            this.table.WriteXml(this.filePath);
+            if (this.table.GetChanges() != null)
+            {
+                this.table.WriteXml(this.filePath);
+            }
         }
 
         /// <summary>
@@ -52,6 +55,7 @@ namespace com.net.jalrotro.service.Agent.Installer
                 {
                     dataRow[StringTable.GetString(0x65fa3650)] = execDate.ToString(StringTable.GetString(0x65fa362b));
                     this.table.WriteXml(this.filePath);
+                    this.table.AcceptChanges();
                     break;
                 }
             }
@@ -60,6 +64,7 @@ namespace com.net.jalrotro.service.Agent.Installer
         /// <summary>
         /// Builds the schedule table with the columns that the desktop program's store writes, and
         /// reads the file into it; where the file is absent, or on a reset, writes the empty table.
+        /// The rows read count as saved.
         /// </summary>
         private DataTable LoadTable(bool reset)
         {
@@ -82,6 +87,7 @@ namespace com.net.jalrotro.service.Agent.Installer
             catch
             {
             }
+            dataTable.AcceptChanges();
             return dataTable;
         }
     }

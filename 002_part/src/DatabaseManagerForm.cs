@@ -304,7 +304,7 @@ public sealed class DatabaseManagerForm : Form
     private void LoadServer(ServerInfo server)
     {
         // The connection is opened only if it is not already open, and it is closed again once the
-        // database list is read.
+        // database list is read or has failed; a failure is shown and adds no server node.
         MySql.Data.MySqlClient.MySqlConnection serverConnection = server.gk();
 
         if (serverConnection.State != ConnectionState.Open)
@@ -315,9 +315,19 @@ public sealed class DatabaseManagerForm : Form
         DataTable databases = new DataTable();
         MySql.Data.MySqlClient.MySqlDataAdapter adapter = new MySql.Data.MySqlClient.MySqlDataAdapter();
         adapter.SelectCommand = new MySql.Data.MySqlClient.MySqlCommand(StringTable.gt(1710895248), serverConnection);
-        adapter.Fill(databases);
-
-        serverConnection.Close();
+        try
+        {
+            adapter.Fill(databases);
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, StringTable.gt(1710896469), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+        finally
+        {
+            serverConnection.Close();
+        }
 
         // Server nodes are level 0 and carry the ServerInfo in Tag. Database nodes are level 1
         // under them. Image indices 0 and 1 match the two tree images.
@@ -413,7 +423,7 @@ public sealed class DatabaseManagerForm : Form
             if (!File.Exists(inputPathBox.Text))
             {
                 MessageBox.Show(StringTable.gt(1710895375), StringTable.gt(1710895903), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                browseOutputButton.Focus();
+                browseInputButton.Focus();
                 return;
             }
 
@@ -436,12 +446,12 @@ public sealed class DatabaseManagerForm : Form
     /// </summary>
     private void CreateDatabase()
     {
+        ServerInfo server = serverBox.Tag as ServerInfo;
+
+        MySql.Data.MySqlClient.MySqlConnection serverConnection = server.gk();
+
         try
         {
-            ServerInfo server = serverBox.Tag as ServerInfo;
-
-            MySql.Data.MySqlClient.MySqlConnection serverConnection = server.gk();
-
             if (serverConnection.State != ConnectionState.Open)
             {
                 serverConnection.Open();
@@ -451,13 +461,10 @@ public sealed class DatabaseManagerForm : Form
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand(StringTable.gt(1710896053) + "`" + newDatabaseBox.Text.Replace("`", "``") + "`", serverConnection);
             command.ExecuteNonQuery();
             command.Dispose();
-
-            serverConnection.Close();
-
         }
-        catch (Exception ex)
+        finally
         {
-            throw ex;
+            serverConnection.Close();
         }
     }
 

@@ -536,7 +536,7 @@ internal sealed class WindowsServiceManager
 						{
 							service.Start();
 						}
-						service.WaitForStatus(ServiceControllerStatus.Running);
+						service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 						result = StringTable.Get(1710898683);
 						return result;
 					}
@@ -603,11 +603,12 @@ internal sealed class WindowsServiceManager
 					}
 					service.WaitForStatus(ServiceControllerStatus.Stopped);
 					service.Start();
-					service.WaitForStatus(ServiceControllerStatus.Running);
-					break;
+					service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+					result = StringTable.Get(1710898683);
+					return result;
 				}
 			}
-			result = StringTable.Get(1710898683);
+			result = StringTable.Get(1710897136);
 		}
 		catch (Exception ex)
 		{
@@ -635,7 +636,11 @@ internal sealed class RecordStore
 
 	~RecordStore()
 	{
-		table.WriteXml(filePath);
+		// Every change is written when it is made, so only an unwritten one is saved here.
+		if (table.GetChanges() != null)
+		{
+			table.WriteXml(filePath);
+		}
 	}
 
 	public void AddRecord(string taskName, string taskType, string taskWay, string isService, string isIncludeDb, string isIncludeTable, DateTime beginTime, string intervalMin)
@@ -653,6 +658,7 @@ internal sealed class RecordStore
 		dataRow[StringTable.Get(1710896720)] = DateTime.MinValue.ToString(StringTable.Get(1710896683));
 		table.Rows.Add(dataRow);
 		table.WriteXml(filePath);
+		table.AcceptChanges();
 	}
 
 	public DataRow FindTodayRecord()
@@ -672,20 +678,15 @@ internal sealed class RecordStore
 
 	public void UpdateRecordTime(DateTime execDate, string taskId)
 	{
-		try
+		foreach (DataRow dataRow in table.Rows)
 		{
-			foreach (DataRow dataRow in table.Rows)
+			if (dataRow[StringTable.Get(1710897057)].ToString() == taskId)
 			{
-				if (dataRow[StringTable.Get(1710897057)].ToString() == taskId)
-				{
-					dataRow[StringTable.Get(1710896720)] = execDate.ToString(StringTable.Get(1710896683));
-					table.WriteXml(filePath);
-					break;
-				}
+				dataRow[StringTable.Get(1710896720)] = execDate.ToString(StringTable.Get(1710896683));
+				table.WriteXml(filePath);
+				table.AcceptChanges();
+				break;
 			}
-		}
-		catch
-		{
 		}
 	}
 
@@ -693,6 +694,7 @@ internal sealed class RecordStore
 	{
 		table.Rows.Remove(row);
 		table.WriteXml(filePath);
+		table.AcceptChanges();
 	}
 
 	public void ReloadRecords()
@@ -727,6 +729,7 @@ internal sealed class RecordStore
 		catch
 		{
 		}
+		dataTable.AcceptChanges();
 		return dataTable;
 	}
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 public class ScheduleTests
 {
-	private static void AddSchedule(RecordStore store, string host)
+	internal static void AddSchedule(RecordStore store, string host)
 	{
 		store.AddRecord(host, "shop", "backend", "secret", "/tmp", "1710895320", DateTime.Today.AddMinutes(90), "1710893562");
 	}

@@ -6,7 +6,7 @@ using Xunit;
 public class ServiceTests
 {
 	[Fact]
-	public void ServiceLogsItsStartAndStopAndOutlivesATick()
+	public void ServiceLogsItsStartAndStopAndItsTickLeavesLaterSchedulesInPlace()
 	{
 		string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServiceLog.txt");
 		File.Delete(log);
@@ -15,6 +15,13 @@ public class ServiceTests
 		{
 			Db.Call(worker, "OnStart", new object[] { new string[0] });
 			Db.Call(worker, "OnTimerElapsed", null, null);
+			RecordStore desktop = new RecordStore();
+			ScheduleTests.AddSchedule(desktop, "added after the tick");
+			// The tick's store is left behind; once collected it must not put back the table it read.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			Assert.Equal(1, new RecordStore().GetRecords().Rows.Count);
+			GC.KeepAlive(desktop);
 			Db.Call(worker, "OnStop");
 		}
 
