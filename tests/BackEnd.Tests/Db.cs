@@ -65,11 +65,9 @@ internal static class Db
 		return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 	}
 
-	// Lets the finalizers of earlier stores write first, then removes the schedule file.
+	// Removes the schedule file; the stores write it only when they change it.
 	internal static void ClearSchedules()
 	{
-		GC.Collect();
-		GC.WaitForPendingFinalizers();
 		File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "1710897111"));
 	}
 }
