@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using com.net.jalrotro.service.Agent.Installer;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
-using System.Configuration.Install;
 using System.Drawing;
 using System.Reflection;
 using System.Text;
@@ -413,56 +412,6 @@ public sealed partial class RegistrationForm : Form
 			components.Dispose();
 		}
 		base.Dispose(disposing);
-	}
-}
-
-public sealed class ServerInfo
-{
-	private readonly string host;
-
-	private readonly string userName;
-
-	private readonly string password;
-
-	public ServerInfo(string host, string userName, string password)
-	{
-		this.host = host;
-		this.userName = userName;
-		this.password = password;
-	}
-
-	public string he()
-	{
-		return host;
-	}
-
-	public string gl()
-	{
-		return userName;
-	}
-
-	public string gm()
-	{
-		return password;
-	}
-
-	// A new connection to the server, not yet open.
-	public MySqlConnection gk()
-	{
-		MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
-		builder.Server = host;
-		builder.UserID = userName;
-		builder.Password = password;
-		return new MySqlConnection(builder.ConnectionString);
-	}
-}
-
-// Registers a service exe by running the installers that it carries.
-internal sealed class ServiceInstaller
-{
-	public void InstallService(string path)
-	{
-		ManagedInstallerClass.InstallHelper(new string[] { path });
 	}
 }
 
