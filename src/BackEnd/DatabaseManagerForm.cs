@@ -166,9 +166,9 @@ public sealed class DatabaseManagerForm : Form
             ServerInfo server = serverBox.Tag as ServerInfo;
 
             databaseName = databaseNameBox.Text;
-            host = server.he();
-            userName = server.gl();
-            password = server.gm();
+            host = server.GetHost();
+            userName = server.GetUserName();
+            password = server.GetPassword();
             path = outputPathBox.Text;
 
             statusLabel.Text = databaseName + StringTable.gt(1710895564);
@@ -226,7 +226,7 @@ public sealed class DatabaseManagerForm : Form
 
         if (dialog.ShowDialog() == DialogResult.OK)
         {
-            LoadServer(dialog.ch());
+            LoadServer(dialog.GetServer());
         }
 
         LoadSchedules();
@@ -293,7 +293,7 @@ public sealed class DatabaseManagerForm : Form
 
         if (dialog.ShowDialog() == DialogResult.OK)
         {
-            LoadServer(dialog.ch());
+            LoadServer(dialog.GetServer());
         }
     }
 
@@ -305,7 +305,7 @@ public sealed class DatabaseManagerForm : Form
     {
         // The connection is opened only if it is not already open, and it is closed again once the
         // database list is read or has failed; a failure is shown and adds no server node.
-        MySql.Data.MySqlClient.MySqlConnection serverConnection = server.gk();
+        MySql.Data.MySqlClient.MySqlConnection serverConnection = server.CreateConnection();
 
         if (serverConnection.State != ConnectionState.Open)
         {
@@ -448,7 +448,7 @@ public sealed class DatabaseManagerForm : Form
     {
         ServerInfo server = serverBox.Tag as ServerInfo;
 
-        MySql.Data.MySqlClient.MySqlConnection serverConnection = server.gk();
+        MySql.Data.MySqlClient.MySqlConnection serverConnection = server.CreateConnection();
 
         try
         {
@@ -485,9 +485,9 @@ public sealed class DatabaseManagerForm : Form
             else
                 databaseName = databaseNameBox.Text;
 
-            host = server.he();
-            userName = server.gl();
-            password = server.gm();
+            host = server.GetHost();
+            userName = server.GetUserName();
+            password = server.GetPassword();
             path = inputPathBox.Text;
 
             statusLabel.Text = databaseName + StringTable.gt(1710896014);
@@ -599,7 +599,7 @@ public sealed class DatabaseManagerForm : Form
         TripleDesCipher cipher = new TripleDesCipher();
         // Host, database, user and password are encrypted before they are stored. The folder,
         // repeat kind, time and day are stored as they are.
-        recordStore.AddRecord(cipher.bp(server.he()), cipher.bp(entryNameBox.Text), cipher.bp(server.gl()), cipher.bp(server.gm()), folderPathBox.Text, dailyRadio.Checked ? StringTable.gt(1710895320) : StringTable.gt(1710895768), timePicker.Value, dayCombo.Text);
+        recordStore.AddRecord(cipher.bp(server.GetHost()), cipher.bp(entryNameBox.Text), cipher.bp(server.GetUserName()), cipher.bp(server.GetPassword()), folderPathBox.Text, dailyRadio.Checked ? StringTable.gt(1710895320) : StringTable.gt(1710895768), timePicker.Value, dayCombo.Text);
 
         LoadSchedules();
     }

@@ -368,7 +368,7 @@ public sealed partial class RegistrationForm : Form
 		InitializeComponent();
 	}
 
-	public ServerInfo ch()
+	public ServerInfo GetServer()
 	{
 		return serverInfo;
 	}
@@ -391,7 +391,7 @@ public sealed partial class RegistrationForm : Form
 		ServerInfo server = new ServerInfo(FirstTextBox.Text.Trim(), SecondTextBox.Text.Trim(), ThirdTextBox.Text);
 		try
 		{
-			using (MySqlConnection connection = server.gk())
+			using (MySqlConnection connection = server.CreateConnection())
 			{
 				connection.Open();
 			}

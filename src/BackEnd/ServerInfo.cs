@@ -15,23 +15,23 @@ public sealed class ServerInfo
 		this.password = password;
 	}
 
-	public string he()
+	public string GetHost()
 	{
 		return host;
 	}
 
-	public string gl()
+	public string GetUserName()
 	{
 		return userName;
 	}
 
-	public string gm()
+	public string GetPassword()
 	{
 		return password;
 	}
 
 	// A new connection to the server, not yet open.
-	public MySqlConnection gk()
+	public MySqlConnection CreateConnection()
 	{
 		MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
 		builder.Server = host;

@@ -9,7 +9,7 @@ public class ConnectionTests
 	[Fact]
 	public void ServerInfoGivesAConnectionToItsServer()
 	{
-		using (MySql.Data.MySqlClient.MySqlConnection connection = Db.Server().gk())
+		using (MySql.Data.MySqlClient.MySqlConnection connection = Db.Server().CreateConnection())
 		{
 			Assert.Equal(ConnectionState.Closed, connection.State);
 			connection.Open();
@@ -27,15 +27,15 @@ public class ConnectionTests
 			Db.Call(dialog, "SubmitClicked", null, EventArgs.Empty);
 			Assert.NotEqual(string.Empty, errors.GetError(dialog.SecondTextBox));
 			Assert.Equal(string.Empty, errors.GetError(dialog.FirstTextBox));
-			Assert.Null(dialog.ch());
+			Assert.Null(dialog.GetServer());
 
 			dialog.SecondTextBox.Text = Db.User;
 			dialog.ThirdTextBox.Text = Db.Password;
 			Db.Call(dialog, "SubmitClicked", null, EventArgs.Empty);
 			Assert.Equal(string.Empty, errors.GetError(dialog.SecondTextBox));
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
-			Assert.Equal(Db.User, dialog.ch().gl());
-			Assert.Equal(Db.Password, dialog.ch().gm());
+			Assert.Equal(Db.User, dialog.GetServer().GetUserName());
+			Assert.Equal(Db.Password, dialog.GetServer().GetPassword());
 		}
 	}
 

@@ -24,7 +24,7 @@ internal static class Db
 	// Runs SQL; each parameter is given as a name followed by its value.
 	internal static void Execute(string sql, params object[] parameters)
 	{
-		using (MySqlConnection connection = Server().gk())
+		using (MySqlConnection connection = Server().CreateConnection())
 		{
 			connection.Open();
 			MySqlCommand command = new MySqlCommand(sql, connection);
@@ -39,7 +39,7 @@ internal static class Db
 	internal static List<string> Rows(string sql)
 	{
 		List<string> rows = new List<string>();
-		using (MySqlConnection connection = Server().gk())
+		using (MySqlConnection connection = Server().CreateConnection())
 		{
 			connection.Open();
 			using (MySqlDataReader reader = new MySqlCommand(sql, connection).ExecuteReader())
