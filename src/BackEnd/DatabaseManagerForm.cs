@@ -178,7 +178,7 @@ public sealed class DatabaseManagerForm : Form
             LogWriter writer = new LogWriter();
             // The credentials and the working folder are passed on, and a failure lands in the
             // catch below.
-            writer.bl(databaseName, host, userName, password, path, Environment.CurrentDirectory);
+            writer.BackupDatabase(databaseName, host, userName, password, path, Environment.CurrentDirectory);
 
             statusLabel.Text = databaseName + StringTable.gt(1710895519);
 
@@ -253,8 +253,8 @@ public sealed class DatabaseManagerForm : Form
             TripleDesCipher cipher = new TripleDesCipher();
 
             // Host and database name are stored encrypted, so they are decrypted here for display.
-            System.Windows.Forms.ListViewItem item = scheduleList.Items.Add(cipher.bq(row[StringTable.gt(1710896557)].ToString()));
-            item.SubItems.Add(cipher.bq(row[StringTable.gt(1710897037)].ToString()));
+            System.Windows.Forms.ListViewItem item = scheduleList.Items.Add(cipher.Decrypt(row[StringTable.gt(1710896557)].ToString()));
+            item.SubItems.Add(cipher.Decrypt(row[StringTable.gt(1710897037)].ToString()));
             // A daily entry shows the daily marker; any other entry shows its stored day.
             item.SubItems.Add(row[StringTable.gt(1710896756)].ToString() == StringTable.gt(1710895320) ? StringTable.gt(1710895320) : row[StringTable.gt(1710896714)].ToString());
             // The stored value is minutes after midnight. Adding it to a default DateTime
@@ -495,7 +495,7 @@ public sealed class DatabaseManagerForm : Form
             WriteLog(databaseName + StringTable.gt(1710895729));
 
             LogWriter writer = new LogWriter();
-            writer.bm(databaseName, host, userName, password, path, Environment.CurrentDirectory);
+            writer.RestoreDatabase(databaseName, host, userName, password, path, Environment.CurrentDirectory);
 
             statusLabel.Text = databaseName + StringTable.gt(1710895711);
 
@@ -599,7 +599,7 @@ public sealed class DatabaseManagerForm : Form
         TripleDesCipher cipher = new TripleDesCipher();
         // Host, database, user and password are encrypted before they are stored. The folder,
         // repeat kind, time and day are stored as they are.
-        recordStore.AddRecord(cipher.bp(server.GetHost()), cipher.bp(entryNameBox.Text), cipher.bp(server.GetUserName()), cipher.bp(server.GetPassword()), folderPathBox.Text, dailyRadio.Checked ? StringTable.gt(1710895320) : StringTable.gt(1710895768), timePicker.Value, dayCombo.Text);
+        recordStore.AddRecord(cipher.Encrypt(server.GetHost()), cipher.Encrypt(entryNameBox.Text), cipher.Encrypt(server.GetUserName()), cipher.Encrypt(server.GetPassword()), folderPathBox.Text, dailyRadio.Checked ? StringTable.gt(1710895320) : StringTable.gt(1710895768), timePicker.Value, dayCombo.Text);
 
         LoadSchedules();
     }

@@ -269,13 +269,13 @@ public sealed class LogWriter
 	}
 
 	// The service's FileLogger is this class under another name and does the backup for both.
-	public void bl(string databaseName, string host, string userName, string password, string path, string directory)
+	public void BackupDatabase(string databaseName, string host, string userName, string password, string path, string directory)
 	{
 		new FileLogger().BackupDatabase(databaseName, host, userName, password, path, directory);
 	}
 
 	// Runs the SQL of the file at path into the database with the mysql tool.
-	public void bm(string databaseName, string host, string userName, string password, string path, string directory)
+	public void RestoreDatabase(string databaseName, string host, string userName, string password, string path, string directory)
 	{
 		using (FileStream input = File.OpenRead(path))
 		using (Process process = FileLogger.StartTool("mysql", databaseName, host, userName, password, directory))
@@ -318,13 +318,13 @@ public sealed class TripleDesCipher
 		cipher.IV = Convert.FromBase64String(StringTable.Get(1710897870));
 	}
 
-	public string bp(string text)
+	public string Encrypt(string text)
 	{
 		byte[] data = Encoding.UTF8.GetBytes(text);
 		return Convert.ToBase64String(cipher.CreateEncryptor().TransformFinalBlock(data, 0, data.Length));
 	}
 
-	public string bq(string text)
+	public string Decrypt(string text)
 	{
 		byte[] data = Convert.FromBase64String(text);
 		return Encoding.UTF8.GetString(cipher.CreateDecryptor().TransformFinalBlock(data, 0, data.Length));

@@ -48,8 +48,8 @@ public class ConnectionTests
 		Db.Execute("INSERT INTO backend_source.notes VALUES (@a, @b)", "@a", 7, "@b", "line one\nline two");
 		string path = Path.Combine(Path.GetTempPath(), "backend_source.sql");
 
-		new LogWriter().bl("backend_source", Db.Host, Db.User, Db.Password, path, Path.GetTempPath());
-		new LogWriter().bm("backend_copy", Db.Host, Db.User, Db.Password, path, Path.GetTempPath());
+		new LogWriter().BackupDatabase("backend_source", Db.Host, Db.User, Db.Password, path, Path.GetTempPath());
+		new LogWriter().RestoreDatabase("backend_copy", Db.Host, Db.User, Db.Password, path, Path.GetTempPath());
 
 		Assert.Equal(Db.Rows("SHOW TABLES FROM backend_source"), Db.Rows("SHOW TABLES FROM backend_copy"));
 		Assert.Equal(Db.Rows("SELECT * FROM backend_source.hosts ORDER BY id"), Db.Rows("SELECT * FROM backend_copy.hosts ORDER BY id"));
@@ -63,10 +63,10 @@ public class ConnectionTests
 		Db.Execute("CREATE DATABASE IF NOT EXISTS backend_source");
 		string path = Path.Combine(Path.GetTempPath(), "backend_denied.sql");
 
-		Exception backup = Assert.ThrowsAny<Exception>(() => new LogWriter().bl("backend_source", Db.Host, Db.User, "wrong", path, Path.GetTempPath()));
+		Exception backup = Assert.ThrowsAny<Exception>(() => new LogWriter().BackupDatabase("backend_source", Db.Host, Db.User, "wrong", path, Path.GetTempPath()));
 		Assert.Contains("Access denied", backup.Message);
 		File.WriteAllText(path, "THIS IS NOT SQL;");
-		Exception syntax = Assert.ThrowsAny<Exception>(() => new LogWriter().bm("backend_source", Db.Host, Db.User, Db.Password, path, Path.GetTempPath()));
+		Exception syntax = Assert.ThrowsAny<Exception>(() => new LogWriter().RestoreDatabase("backend_source", Db.Host, Db.User, Db.Password, path, Path.GetTempPath()));
 		Assert.Contains("SQL syntax", syntax.Message);
 	}
 }

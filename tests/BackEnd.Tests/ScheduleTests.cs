@@ -71,10 +71,10 @@ public class ScheduleTests
 		same.IV = key.IV;
 		typeof(TripleDesKeyHolder).GetField("algorithm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(holder, same);
 
-		string stored = cipher.bp("db.example.org pässwörd");
+		string stored = cipher.Encrypt("db.example.org pässwörd");
 		Assert.NotEqual("db.example.org pässwörd", stored);
 		Assert.Equal("db.example.org pässwörd", holder.Decrypt(stored));
-		Assert.Equal("db.example.org pässwörd", cipher.bq(stored));
+		Assert.Equal("db.example.org pässwörd", cipher.Decrypt(stored));
 	}
 
 	[Fact]
