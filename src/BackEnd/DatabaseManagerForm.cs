@@ -990,7 +990,7 @@ public sealed class DatabaseManagerForm : Form
         // removeServerButton
         // 
         removeServerButton.Enabled = false;
-        removeServerButton.Image = ((System.Drawing.Image)(Resources2.bc()));
+        removeServerButton.Image = Resources2.RemoveServerImage();
         removeServerButton.Location = new System.Drawing.Point(30, 3);
         removeServerButton.Name = StringTable.gt(1710894139);
         removeServerButton.Size = new System.Drawing.Size(27, 23);
@@ -1001,7 +1001,7 @@ public sealed class DatabaseManagerForm : Form
         // 
         // connectButton
         // 
-        connectButton.Image = ((System.Drawing.Image)(Resources2.ha()));
+        connectButton.Image = Resources2.ConnectImage();
         connectButton.Location = new System.Drawing.Point(3, 3);
         connectButton.Name = StringTable.gt(1710894313);
         connectButton.Size = new System.Drawing.Size(27, 23);
@@ -1142,7 +1142,7 @@ public sealed class DatabaseManagerForm : Form
         // restoreButton
         // 
         restoreButton.Enabled = false;
-        restoreButton.Image = ((System.Drawing.Image)(Resources2.az()));
+        restoreButton.Image = Resources2.RestoreImage();
         restoreButton.Location = new System.Drawing.Point(324, 266);
         restoreButton.Name = StringTable.gt(1710894869);
         restoreButton.Size = new System.Drawing.Size(70, 28);
@@ -1156,7 +1156,7 @@ public sealed class DatabaseManagerForm : Form
         // backupButton
         // 
         backupButton.Enabled = false;
-        backupButton.Image = ((System.Drawing.Image)(Resources2.bb()));
+        backupButton.Image = Resources2.BackupImage();
         backupButton.Location = new System.Drawing.Point(324, 141);
         backupButton.Name = StringTable.gt(1710895093);
         backupButton.Size = new System.Drawing.Size(70, 28);
@@ -1291,7 +1291,7 @@ public sealed class DatabaseManagerForm : Form
         // stoppedPicture
         // 
         stoppedPicture.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        stoppedPicture.Image = ((System.Drawing.Image)(Resources2.bg()));
+        stoppedPicture.Image = Resources2.ServiceStoppedImage();
         stoppedPicture.Location = new System.Drawing.Point(402, 5);
         stoppedPicture.Name = StringTable.gt(1710894603);
         stoppedPicture.Size = new System.Drawing.Size(62, 49);
@@ -1304,7 +1304,7 @@ public sealed class DatabaseManagerForm : Form
         // runningPicture
         // 
         runningPicture.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        runningPicture.Image = ((System.Drawing.Image)(Resources2.bh()));
+        runningPicture.Image = Resources2.ServiceRunningImage();
         runningPicture.Location = new System.Drawing.Point(402, 5);
         runningPicture.Name = StringTable.gt(1710894762);
         runningPicture.Size = new System.Drawing.Size(62, 49);
@@ -1567,7 +1567,7 @@ public sealed class DatabaseManagerForm : Form
         // 
         // restartItem
         // 
-        restartItem.Image = ((System.Drawing.Image)(Resources2.bf()));
+        restartItem.Image = Resources2.RestartServiceImage();
         restartItem.Name = StringTable.gt(1710893927);
         restartItem.Size = new System.Drawing.Size(156, 22);
         restartItem.Text = StringTable.gt(1710893889);
@@ -1575,7 +1575,7 @@ public sealed class DatabaseManagerForm : Form
         // 
         // stopItem
         // 
-        stopItem.Image = ((System.Drawing.Image)(Resources2.bj()));
+        stopItem.Image = Resources2.StopServiceImage();
         stopItem.Name = StringTable.gt(1710893914);
         stopItem.Size = new System.Drawing.Size(156, 22);
         stopItem.Text = StringTable.gt(1710893831);
@@ -1590,7 +1590,7 @@ public sealed class DatabaseManagerForm : Form
         // 
         // startItem
         // 
-        startItem.Image = ((System.Drawing.Image)(Resources2.bi()));
+        startItem.Image = Resources2.StartServiceImage();
         startItem.Name = StringTable.gt(1710893844);
         startItem.Size = new System.Drawing.Size(138, 22);
         startItem.Text = StringTable.gt(1710894064);

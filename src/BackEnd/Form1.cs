@@ -241,23 +241,23 @@ internal sealed class Resources2
 		}
 	}
 
-	internal static Bitmap az() { return (Bitmap)ResourceManager.GetObject("az", resourceCulture); }
+	internal static Bitmap RestoreImage() { return (Bitmap)ResourceManager.GetObject("RestoreImage", resourceCulture); }
 
-	internal static Bitmap bb() { return (Bitmap)ResourceManager.GetObject("bb", resourceCulture); }
+	internal static Bitmap BackupImage() { return (Bitmap)ResourceManager.GetObject("BackupImage", resourceCulture); }
 
-	internal static Bitmap bc() { return (Bitmap)ResourceManager.GetObject("bc", resourceCulture); }
+	internal static Bitmap RemoveServerImage() { return (Bitmap)ResourceManager.GetObject("RemoveServerImage", resourceCulture); }
 
-	internal static Bitmap bf() { return (Bitmap)ResourceManager.GetObject("bf", resourceCulture); }
+	internal static Bitmap RestartServiceImage() { return (Bitmap)ResourceManager.GetObject("RestartServiceImage", resourceCulture); }
 
-	internal static Bitmap bg() { return (Bitmap)ResourceManager.GetObject("bg", resourceCulture); }
+	internal static Bitmap ServiceStoppedImage() { return (Bitmap)ResourceManager.GetObject("ServiceStoppedImage", resourceCulture); }
 
-	internal static Bitmap bh() { return (Bitmap)ResourceManager.GetObject("bh", resourceCulture); }
+	internal static Bitmap ServiceRunningImage() { return (Bitmap)ResourceManager.GetObject("ServiceRunningImage", resourceCulture); }
 
-	internal static Bitmap bi() { return (Bitmap)ResourceManager.GetObject("bi", resourceCulture); }
+	internal static Bitmap StartServiceImage() { return (Bitmap)ResourceManager.GetObject("StartServiceImage", resourceCulture); }
 
-	internal static Bitmap bj() { return (Bitmap)ResourceManager.GetObject("bj", resourceCulture); }
+	internal static Bitmap StopServiceImage() { return (Bitmap)ResourceManager.GetObject("StopServiceImage", resourceCulture); }
 
-	internal static Bitmap ha() { return (Bitmap)ResourceManager.GetObject("ha", resourceCulture); }
+	internal static Bitmap ConnectImage() { return (Bitmap)ResourceManager.GetObject("ConnectImage", resourceCulture); }
 }
 
 public sealed class LogWriter
