@@ -592,18 +592,18 @@ internal sealed class RecordStore
 		}
 	}
 
-	public void AddRecord(string taskName, string taskType, string taskWay, string isService, string isIncludeDb, string isIncludeTable, DateTime beginTime, string intervalMin)
+	public void AddRecord(string host, string databaseName, string userName, string password, string folder, string repeat, DateTime beginTime, string day)
 	{
 		DataRow dataRow = table.NewRow();
 		dataRow[StringTable.Get(1710897057)] = DateTime.Now.ToString(StringTable.Get(1710897074));
-		dataRow[StringTable.Get(1710896557)] = taskName;
-		dataRow[StringTable.Get(1710897037)] = taskType;
-		dataRow[StringTable.Get(1710897054)] = taskWay;
-		dataRow[StringTable.Get(1710896248)] = isService;
-		dataRow[StringTable.Get(1710896751)] = isIncludeDb;
-		dataRow[StringTable.Get(1710896756)] = isIncludeTable;
+		dataRow[StringTable.Get(1710896557)] = host;
+		dataRow[StringTable.Get(1710897037)] = databaseName;
+		dataRow[StringTable.Get(1710897054)] = userName;
+		dataRow[StringTable.Get(1710896248)] = password;
+		dataRow[StringTable.Get(1710896751)] = folder;
+		dataRow[StringTable.Get(1710896756)] = repeat;
 		dataRow[StringTable.Get(1710896709)] = beginTime.TimeOfDay.TotalMinutes.ToString();
-		dataRow[StringTable.Get(1710896714)] = intervalMin;
+		dataRow[StringTable.Get(1710896714)] = day;
 		dataRow[StringTable.Get(1710896720)] = DateTime.MinValue.ToString(StringTable.Get(1710896683));
 		table.Rows.Add(dataRow);
 		table.WriteXml(filePath);
