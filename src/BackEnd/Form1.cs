@@ -343,17 +343,17 @@ public sealed partial class RegistrationForm : Form
 
 	internal Button SubmitButton;
 
-	internal Label PromptLabel;
+	internal Label ServerLabel;
 
-	internal Label HintLabel;
+	internal Label UserNameLabel;
 
-	internal TextBox FirstTextBox;
+	internal TextBox ServerTextBox;
 
-	internal TextBox SecondTextBox;
+	internal TextBox UserNameTextBox;
 
-	internal TextBox ThirdTextBox;
+	internal TextBox PasswordTextBox;
 
-	internal Button ConfirmButton;
+	internal Button CancelConnectButton;
 
 	private ErrorProvider errorProvider;
 
@@ -361,7 +361,7 @@ public sealed partial class RegistrationForm : Form
 
 	private PictureBox secondPictureBox;
 
-	private Label noteLabel;
+	private Label passwordLabel;
 
 	public RegistrationForm()
 	{
@@ -376,19 +376,19 @@ public sealed partial class RegistrationForm : Form
 	private void SubmitClicked(object sender, EventArgs e)
 	{
 		errorProvider.Clear();
-		if (FirstTextBox.Text.Trim() == string.Empty)
+		if (ServerTextBox.Text.Trim() == string.Empty)
 		{
-			errorProvider.SetError(FirstTextBox, "Enter the server.");
+			errorProvider.SetError(ServerTextBox, "Enter the server.");
 		}
-		if (SecondTextBox.Text.Trim() == string.Empty)
+		if (UserNameTextBox.Text.Trim() == string.Empty)
 		{
-			errorProvider.SetError(SecondTextBox, "Enter the user name.");
+			errorProvider.SetError(UserNameTextBox, "Enter the user name.");
 		}
-		if (errorProvider.GetError(FirstTextBox) != string.Empty || errorProvider.GetError(SecondTextBox) != string.Empty)
+		if (errorProvider.GetError(ServerTextBox) != string.Empty || errorProvider.GetError(UserNameTextBox) != string.Empty)
 		{
 			return;
 		}
-		ServerInfo server = new ServerInfo(FirstTextBox.Text.Trim(), SecondTextBox.Text.Trim(), ThirdTextBox.Text);
+		ServerInfo server = new ServerInfo(ServerTextBox.Text.Trim(), UserNameTextBox.Text.Trim(), PasswordTextBox.Text);
 		try
 		{
 			using (MySqlConnection connection = server.CreateConnection())

@@ -23,16 +23,16 @@ public class ConnectionTests
 		using (RegistrationForm dialog = new RegistrationForm())
 		{
 			ErrorProvider errors = (ErrorProvider)Db.Field(dialog, "errorProvider");
-			dialog.FirstTextBox.Text = Db.Host;
+			dialog.ServerTextBox.Text = Db.Host;
 			Db.Call(dialog, "SubmitClicked", null, EventArgs.Empty);
-			Assert.NotEqual(string.Empty, errors.GetError(dialog.SecondTextBox));
-			Assert.Equal(string.Empty, errors.GetError(dialog.FirstTextBox));
+			Assert.NotEqual(string.Empty, errors.GetError(dialog.UserNameTextBox));
+			Assert.Equal(string.Empty, errors.GetError(dialog.ServerTextBox));
 			Assert.Null(dialog.GetServer());
 
-			dialog.SecondTextBox.Text = Db.User;
-			dialog.ThirdTextBox.Text = Db.Password;
+			dialog.UserNameTextBox.Text = Db.User;
+			dialog.PasswordTextBox.Text = Db.Password;
 			Db.Call(dialog, "SubmitClicked", null, EventArgs.Empty);
-			Assert.Equal(string.Empty, errors.GetError(dialog.SecondTextBox));
+			Assert.Equal(string.Empty, errors.GetError(dialog.UserNameTextBox));
 			Assert.Equal(DialogResult.OK, dialog.DialogResult);
 			Assert.Equal(Db.User, dialog.GetServer().GetUserName());
 			Assert.Equal(Db.Password, dialog.GetServer().GetPassword());
