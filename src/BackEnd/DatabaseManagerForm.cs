@@ -63,9 +63,9 @@ public sealed class DatabaseManagerForm : Form
     private System.Windows.Forms.ListView scheduleList;
     private System.Windows.Forms.ColumnHeader hostColumn;
     private System.Windows.Forms.ColumnHeader databaseColumn;
-    private System.Windows.Forms.ColumnHeader locationColumn;
-    private System.Windows.Forms.ColumnHeader timeColumn;
     private System.Windows.Forms.ColumnHeader daysColumn;
+    private System.Windows.Forms.ColumnHeader timeColumn;
+    private System.Windows.Forms.ColumnHeader locationColumn;
     private System.Windows.Forms.Button setScheduleButton;
     internal System.Windows.Forms.Label entryNameLabel;
     internal System.Windows.Forms.TextBox entryNameBox;
@@ -610,14 +610,14 @@ public sealed class DatabaseManagerForm : Form
 
         foreach (System.Windows.Forms.ColumnHeader column in scheduleList.Columns)
         {
-            if (column != daysColumn)
+            if (column != locationColumn)
             {
                 usedWidth += column.Width;
             }
         }
-        // The days column takes whatever width the other columns leave, less 20 pixels of margin.
+        // The location column takes the width the other columns leave, less 20 pixels of margin.
         // For example, 473 - (80+80+70+50) - 20 = 173.
-        daysColumn.Width = scheduleList.ClientSize.Width - usedWidth - 20;
+        locationColumn.Width = scheduleList.ClientSize.Width - usedWidth - 20;
     }
 
     private void ScheduleListKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -837,9 +837,9 @@ public sealed class DatabaseManagerForm : Form
         scheduleList = new System.Windows.Forms.ListView();
         hostColumn = new System.Windows.Forms.ColumnHeader();
         databaseColumn = new System.Windows.Forms.ColumnHeader();
-        locationColumn = new System.Windows.Forms.ColumnHeader();
-        timeColumn = new System.Windows.Forms.ColumnHeader();
         daysColumn = new System.Windows.Forms.ColumnHeader();
+        timeColumn = new System.Windows.Forms.ColumnHeader();
+        locationColumn = new System.Windows.Forms.ColumnHeader();
         scheduleMenu = new System.Windows.Forms.ContextMenuStrip(components);
         deleteSelectedItem = new System.Windows.Forms.ToolStripMenuItem();
         deleteAllItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1490,9 +1490,9 @@ public sealed class DatabaseManagerForm : Form
         scheduleList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
         hostColumn,
         databaseColumn,
-        locationColumn,
+        daysColumn,
         timeColumn,
-        daysColumn});
+        locationColumn});
         scheduleList.ContextMenuStrip = scheduleMenu;
         scheduleList.Dock = System.Windows.Forms.DockStyle.Fill;
         scheduleList.Font = new System.Drawing.Font(StringTable.gt(1710897242), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1519,20 +1519,20 @@ public sealed class DatabaseManagerForm : Form
         databaseColumn.Text = StringTable.gt(1710897037);
         databaseColumn.Width = 80;
         // 
-        // locationColumn
+        // daysColumn
         // 
-        locationColumn.Text = StringTable.gt(1710896756);
-        locationColumn.Width = 70;
+        daysColumn.Text = StringTable.gt(1710896756);
+        daysColumn.Width = 70;
         // 
         // timeColumn
         // 
         timeColumn.Text = StringTable.gt(1710896709);
         timeColumn.Width = 50;
         // 
-        // daysColumn
+        // locationColumn
         // 
-        daysColumn.Text = StringTable.gt(1710896751);
-        daysColumn.Width = 170;
+        locationColumn.Text = StringTable.gt(1710896751);
+        locationColumn.Width = 170;
         // 
         // scheduleMenu
         // 
