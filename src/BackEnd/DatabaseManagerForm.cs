@@ -261,10 +261,7 @@ public sealed class DatabaseManagerForm : Form
             // (midnight, day one) gives the clock time; for example, 90 gives 01:30, shown with
             // the same custom format as timePicker.
             double minutes = double.Parse(row[StringTable.gt(1710896709)].ToString());
-            DateTime baseTime = new DateTime();
-            DateTime start = baseTime;
-            string time = start.AddMinutes(minutes).ToString(StringTable.gt(1710895239));
-            item.SubItems.Add(time);
+            item.SubItems.Add(new DateTime().AddMinutes(minutes).ToString(StringTable.gt(1710895239)));
             item.SubItems.Add(row[StringTable.gt(1710896751)].ToString());
             // The row is kept on the item so that deletion can remove exactly this record from the
             // store.
@@ -546,7 +543,7 @@ public sealed class DatabaseManagerForm : Form
 
     private void RepeatCheckedChanged(object sender, System.EventArgs e)
     {
-        if (dailyRadio.Checked == true)
+        if (dailyRadio.Checked)
         {
             onLabel.Visible = false;
             dayCombo.Visible = false;
