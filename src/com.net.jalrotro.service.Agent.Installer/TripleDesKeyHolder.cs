@@ -21,8 +21,8 @@ namespace com.net.jalrotro.service.Agent.Installer
         }
 
         /// <summary>
-        /// Turns a Base64 text that the desktop program's TripleDesCipher.Encrypt wrote back into the
-        /// original text.
+        /// Turns a Base64 text that the desktop program's TripleDesCipher.Encrypt wrote back into
+        /// the original text.
         /// </summary>
         public string Decrypt(string text)
         {
